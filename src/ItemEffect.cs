@@ -1,0 +1,7 @@
+public enum ItemEffect
+{
+    /// <summary>
+    /// Pulsing, not None, is 0 and the default.
+    /// </summary>
+    Pulsing, Fade, None
+}

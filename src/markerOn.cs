@@ -1,0 +1,31 @@
+using UnityEngine;
+
+/// <summary>
+/// Shows lastpoint only while the player is inside this trigger.
+/// </summary>
+public class markerOn : MonoBehaviour {
+	public GameObject lastpoint;
+	// Use this for initialization
+	void Start () {
+	
+	}
+	
+	// Update is called once per frame
+	void Update () {
+	
+	}
+	void OnTriggerEnter(Collider other) {
+		if (other.gameObject.tag == "Player") { 						
+			lastpoint.SetActive(true);
+			Debug.Log("inside");
+		}
+		
+	}
+	void OnTriggerExit(Collider other) {
+		if (other.gameObject.tag == "Player") { 						
+			lastpoint.SetActive(false);
+			Debug.Log("Outside");
+		}
+		
+	}
+}
