@@ -29,11 +29,10 @@ public class TimerClass : MonoBehaviour {
 	void Update () {
 	
 		if (timer < 50) {
-			// Color uses 0 to 1 channels, so values above 1 are outside that range.
-			gameObject.GetComponent<UnityEngine.UI.Text>().color=new Color(50,150,0);
+			gameObject.GetComponent<UnityEngine.UI.Text>().color=new Color(50/255f,150/255f,0);
 			Debug.Log("hello");
 		}else{
-			gameObject.GetComponent<UnityEngine.UI.Text>().color=new Color(255,255,255);
+			gameObject.GetComponent<UnityEngine.UI.Text>().color=new Color(1,1,1);
 		}
 		if (timer > 0) {
 			// For example, timer 125.7 gives minutes 2 and seconds 5, shown as "2:05".
