@@ -14,6 +14,7 @@ public class nextLevelEnableScript : MonoBehaviour {
 		NM.SetActive (true);
 		adCallerScript.callLevelClearAd ();
 		PlayerPrefs.SetInt ("LevelClear", 1);
+		PlayerPrefs.SetInt (Application.loadedLevel == 8 ? "promode" : "lvl" + (Application.loadedLevel + 1), 1);
 	}
 	
 	// Update is called once per frame
