@@ -49,15 +49,17 @@ namespace UnityEngine
 
 		// Takes effect before the next frame.
 		public static void LoadLevel(int index) => PlayerLoop.pending = PlayerLoop.Index(index);
-		public static void LoadLevel(string name) => LoadLevel(PlayerLoop.Index(name));
+		public static void LoadLevel(string name) => PlayerLoop.pending = PlayerLoop.Index(name);
 
-		public static AsyncOperation LoadLevelAsync(int index)
+		public static AsyncOperation LoadLevelAsync(int index) => StartLoading(PlayerLoop.Index(index));
+		public static AsyncOperation LoadLevelAsync(string name) => StartLoading(PlayerLoop.Index(name));
+
+		static AsyncOperation StartLoading(int level)
 		{
-			var operation = new AsyncOperation { level = PlayerLoop.Index(index) };
+			var operation = new AsyncOperation { level = level };
 			PlayerLoop.loading.Add(operation);
 			return operation;
 		}
-		public static AsyncOperation LoadLevelAsync(string name) => LoadLevelAsync(PlayerLoop.Index(name));
 
 		public static void OpenURL(string url) => Console.WriteLine("OpenURL " + url + " (no browser here: nothing opened)");
 		public static void Quit() => quitRequested = true;
