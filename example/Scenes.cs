@@ -152,7 +152,7 @@ public static partial class Host
 		}
 		var pick = Trigger("Pick", 0, 120).AddComponent<pick>();
 		pick.butn = Button("catch4", hud, pick.catchbutn, false);
-		pick.Ontriiger = pick.gameObject;
+		pick.Ontriiger = Obj("PickMarker", x: 0, z: 120);
 		pick.lastpoint = lastPoint;
 		pick.DestPoint = destPoint;
 		pick.cutscene = boarding;

@@ -24,7 +24,7 @@ public class mainMenu : MonoBehaviour
 	public GameObject soundoff;
 	
 	void Start(){
-		PlayerPrefs.SetInt ("MusicOn", 1);
+		PlayerPrefs.SetInt ("MusicOn", PlayerPrefs.GetInt ("MusicOn", 1));
 		tx.text = "00%";
 
 		int x=PlayerPrefs.GetInt("lvl2");
@@ -41,6 +41,8 @@ public class mainMenu : MonoBehaviour
 				}
 		if (PlayerPrefs.GetInt ("MusicOn") == 0) {
 			AudioListener.pause = true;
+			soundoff.SetActive (true);
+			soundon.SetActive (false);
 				}
 	}
 

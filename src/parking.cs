@@ -19,12 +19,13 @@ public class parking : MonoBehaviour {
 		show_text = false;
 	}
 	/// <summary>
-	/// Invoke runs on every OnGUI call while the flag is set, so several offit calls pile up. The
-	/// first one, four seconds after the flag was raised, clears it.
+	/// One offit call at a time is pending while the flag is set; four seconds after the flag was
+	/// raised, it clears it.
 	/// </summary>
 	void OnGUI(){
 		if(show_text) {
-			Invoke ("offit", 4);
+			if (!IsInvoking ("offit"))
+				Invoke ("offit", 4);
 			GUI.DrawTexture (new Rect (Screen.width * 0f, Screen.height * 0f, Screen.width * 1, Screen.height * 1), black_bg);
 			GUI.DrawTexture (new Rect (Screen.width * 0.78f, Screen.height * 0.12f, Screen.width * 0.2f, Screen.height * 0.6f), obj_2);
 		}

@@ -287,9 +287,10 @@ public class JobTests
 		Load("level1");
 		Do("enter Pick", "tap catch4");
 		Assert.Equal(1, Count("Cutscene Boarding plays"));
-		Assert.False(Shown("Pick"));
+		Assert.False(Shown("PickMarker"));
 		Assert.True(Shown("DestPoint"));
 		Do("wait 14.9");
+		Assert.False(Shown("catch4"));
 		Assert.True(Held);
 		Do("wait 0.2");
 		Assert.False(Held);

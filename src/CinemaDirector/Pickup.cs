@@ -59,6 +59,7 @@ public class pickup : MonoBehaviour {
 							Ontriiger.SetActive (false);
 							DestPoint.SetActive (true);
 							butn.SetActive (false);
+							doNow = false;
 							cutscene.Play();
 							heli.GetComponent<Rigidbody> ().isKinematic = true;
 							// Set to 0 so a second pickup is refused until a put-down sets pick

@@ -24,8 +24,8 @@ namespace CinemaDirector
         // Update is called once per frame
         void Update()
         {
-            // The button is reactivated every frame while doNow holds. Only OnTriggerExit clears
-            // doNow.
+            // The button is reactivated every frame while doNow holds. OnTriggerExit and catchbutn
+            // clear doNow.
             if (doNow)
             {
                 butn.SetActive(true);
@@ -57,6 +57,7 @@ namespace CinemaDirector
             Ontriiger.SetActive(false);
             DestPoint.SetActive(true);
             butn.SetActive(false);
+            doNow = false;
             cutscene.Play();
             // A kinematic body keeps physics from moving the helicopter while the cutscene plays.
             heli.GetComponent<Rigidbody>().isKinematic = true;

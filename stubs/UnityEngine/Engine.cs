@@ -23,7 +23,7 @@ namespace UnityEngine
 	public static class PlayerPrefs
 	{
 		public static readonly SortedDictionary<string, int> values = new SortedDictionary<string, int>();
-		public static int GetInt(string key) => values.TryGetValue(key, out int value) ? value : 0;
+		public static int GetInt(string key, int defaultValue = 0) => values.TryGetValue(key, out int value) ? value : defaultValue;
 		public static void SetInt(string key, int value) => values[key] = value;
 		public static void DeleteAll() => values.Clear();
 	}

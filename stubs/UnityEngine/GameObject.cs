@@ -73,6 +73,7 @@ namespace UnityEngine
 
 		// Calls the method by name after that many seconds of scaled time, even if the object is hidden by then.
 		public void Invoke(string methodName, float time) => PlayerLoop.invokes.Add((this, methodName, PlayerLoop.time + time));
+		public bool IsInvoking(string methodName) => PlayerLoop.invokes.Exists(i => i.owner == this && i.method == methodName);
 
 		// Runs the coroutine to its first yield at once; the player loop resumes it.
 		public void StartCoroutine(IEnumerator routine) => PlayerLoop.Resume(new PlayerLoop.Routine { owner = this, steps = routine });
