@@ -11,7 +11,7 @@ public class scrollUv : MonoBehaviour
     void Start(){
 		if(mat == null){
 			// Renderer.material gives this object its own material instance.
-			mat = GetComponent<Renderer>().material as Material;
+			mat = GetComponent<Renderer>().material;
 		}
      }
      
