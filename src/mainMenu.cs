@@ -27,15 +27,6 @@ public class mainMenu : MonoBehaviour
 		PlayerPrefs.SetInt ("MusicOn", PlayerPrefs.GetInt ("MusicOn", 1));
 		tx.text = "00%";
 
-		int x=PlayerPrefs.GetInt("lvl2");
-		int xx=PlayerPrefs.GetInt("lvl3");
-		int xxx=PlayerPrefs.GetInt("lvl4");
-		int xxxx=PlayerPrefs.GetInt("lvl5");
-		int xxxxx=PlayerPrefs.GetInt("lvl6");
-		int xxxxxx=PlayerPrefs.GetInt("lvl7");
-		int xxxxxxx=PlayerPrefs.GetInt("lvl8");
-		int xxxxxxxx=PlayerPrefs.GetInt("promode");
-
 		if (PlayerPrefs.GetInt ("MusicOn") == 1) {
 			AudioListener.pause = false;
 				}

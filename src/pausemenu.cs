@@ -20,7 +20,6 @@ public class pausemenu : MonoBehaviour
     // Use this for initialization
     void Start()
     {
-        PlayerPrefs.GetInt("MusicOn");
       tx.text = "00%";
 	 	// A MusicOn of 1 unpauses all audio and 0 pauses it. A missing key reads as 0, so audio
 	 	// starts paused.
