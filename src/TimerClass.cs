@@ -36,10 +36,10 @@ public class TimerClass : MonoBehaviour {
 		}
 		if (timer > 0) {
 			// For example, timer 125.7 gives minutes 2 and seconds 5, shown as "2:05".
-			int intTimer1 = Mathf.FloorToInt (timer / 60);
-			int intTimer2 = Mathf.FloorToInt (timer - (intTimer1*60));
+			int minutes = Mathf.FloorToInt (timer / 60);
+			int seconds = Mathf.FloorToInt (timer - (minutes*60));
 			timer -= Time.deltaTime;
-			niceTime = string.Format ("{0:0}:{1:00}", intTimer1, intTimer2);
+			niceTime = string.Format ("{0:0}:{1:00}", minutes, seconds);
 			gameObject.GetComponent<UnityEngine.UI.Text> ().text = niceTime;
 			
 		} else {

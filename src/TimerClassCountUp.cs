@@ -30,11 +30,11 @@ public class TimerClassCountUp : MonoBehaviour {
 
 		if (timer >= 0) {
 			if(!game.GO){
-			int intTimer1 = Mathf.FloorToInt (timer / 60);
+			int minutes = Mathf.FloorToInt (timer / 60);
 			// The time is formatted before the increment, so the text lags one frame behind timer.
-			int intTimer2 = Mathf.FloorToInt (timer - (intTimer1*60));
+			int seconds = Mathf.FloorToInt (timer - (minutes*60));
 			timer += Time.deltaTime;
-			niceTime = string.Format ("{0:0}:{1:00}", intTimer1, intTimer2);
+			niceTime = string.Format ("{0:0}:{1:00}", minutes, seconds);
 			}else{
 				// niceTime holds the last value formatted before GO became true.
 				tx.GetComponent<UnityEngine.UI.Text>().text = niceTime;
