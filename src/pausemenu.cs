@@ -81,9 +81,9 @@ public class pausemenu : MonoBehaviour
         loading.SetActive(true);
         Time.timeScale = 1;
 
-        StartCoroutine(Loadlvl2());
+        StartCoroutine(LoadNextLevel());
     }
-    IEnumerator Loadlvl2()
+    IEnumerator LoadNextLevel()
     {
         // WaitForSeconds runs on scaled time, so it needs the time scale of 1 set just before.
         yield return new WaitForSeconds(1);
